@@ -21,6 +21,7 @@ public class Shaders_patch : MonoBehaviour
        
         if (Forgotten_Biomes.Forgotten_Biomes.ShadersForce.Value)
         {
+            ApplyShaders();
         }
     }
     void ApplyShaders()
