@@ -1,4 +1,3 @@
-// Does the game's part: a world in a biome, the plugin loaded, a player spawned.
 #:project src/Forgotten_Biomes.csproj
 #:property PublishAot=false
 using UnityEngine;

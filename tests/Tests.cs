@@ -35,7 +35,9 @@ public class PluginTests
     Assert.Equal(0f, material.values["_AddSnow"]);
     Assert.Equal(1f, material.values["_Metallic"]);
     Assert.Same(Texture2D.blackTexture, material.values["_MossTex"]);
-    Load(Heightmap.Biome.DeepNorth);
+    EnvMan.instance.biome = Heightmap.Biome.DeepNorth;
+    Forgotten_Biomes.Forgotten_Biomes.ashlands_gen.Value = false;
+    new GameObject().AddComponent<Shaders_patch>();
     Assert.Equal(1f, material.values["_AddSnow"]);
     Assert.Same(Texture2D.whiteTexture, material.values["_MossTex"]);
   }

@@ -46,7 +46,8 @@ public class Shaders_patch : MonoBehaviour
                     }
                 }
             }
-            else if (Forgotten_Biomes.Forgotten_Biomes.deepnorth_gen.Value)
+        }
+            if (Forgotten_Biomes.Forgotten_Biomes.deepnorth_gen.Value)
             {
                 if (EnvMan.instance.GetBiome() == Biome.DeepNorth)
                 {
@@ -71,7 +72,6 @@ public class Shaders_patch : MonoBehaviour
 
 
             }
-        }
     }
 
     private void Start()
